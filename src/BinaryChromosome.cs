@@ -26,10 +26,10 @@ namespace GeneticOperators
         public string CreateChromosome(float x)
         {
             double value = 0;
-            value = (double)x / (_min + _max);
-            value = System.Math.Round(value * (System.Math.Pow(2, 32) - 1));
+            value = ((double)x - _min) / (_max - _min);
+            value = System.Math.Round(value * (System.Math.Pow(2, _precision) - 1));
 
-            byte[] bytes = BitConverter.GetBytes(value);
+            byte[] bytes = BitConverter.GetBytes((long)value);
             BitArray bits = new BitArray(bytes);
             bits.Length = _precision;
 

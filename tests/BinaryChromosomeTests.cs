@@ -26,6 +26,14 @@ namespace GeneticOperators
         }
 
         [Fact]
+        public void CreateChromosomeFromFloatRoundTripsWithinOneStep()
+        {
+            string chromosome = _chromosome.CreateChromosome(-2.5f);
+            Assert.Equal("01000000", chromosome);
+            Assert.Equal(-2.49, _chromosome.BinaryValueToDouble(-5, 5, 8, _chromosome.DecodeChromosome(chromosome), 2));
+        }
+
+        [Fact]
         public void MutateBitFlipsTheBit()
         {
             Assert.Equal('1', Mutation.MutateBit('0'));
