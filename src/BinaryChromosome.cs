@@ -102,8 +102,8 @@ namespace GeneticOperators
             bool[] arrayParentB = new bool[ParentBChromsome.Length];
             for (int i = 0; i < ParentAChromsome.Length; i++)
             {
-                arrayParentA[i] = GetBooleanValue(ParentAChromsome[i]);
-                arrayParentB[i] = GetBooleanValue(ParentBChromsome[i]);
+                arrayParentA[ParentAChromsome.Length - 1 - i] = GetBooleanValue(ParentAChromsome[i]);
+                arrayParentB[ParentBChromsome.Length - 1 - i] = GetBooleanValue(ParentBChromsome[i]);
             }
             BitArray bitarray1 = new BitArray(arrayParentA);
             BitArray bitArray2 = new BitArray(arrayParentB);

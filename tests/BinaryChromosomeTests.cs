@@ -34,6 +34,13 @@ namespace GeneticOperators
         }
 
         [Fact]
+        public void UniformCrossOverKeepsBitsWhereParentsAgree()
+        {
+            Assert.Equal("11110000", _chromosome.UniformCrossOver("11110000", "11110000"));
+            Assert.Matches("^11[01]{4}00$", _chromosome.UniformCrossOver("11110000", "11001100"));
+        }
+
+        [Fact]
         public void MutateBitFlipsTheBit()
         {
             Assert.Equal('1', Mutation.MutateBit('0'));
