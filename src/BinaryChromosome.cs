@@ -39,18 +39,18 @@ namespace GeneticOperators
 
         public int DecodeChromosome(string Chromosome)
         {
-            int result = Chromosome.Length - 1;
+            int exponent = Chromosome.Length - 1;
             int x = 0;
             foreach (var item in Chromosome)
             {
                 if (item == '0')
                 {
-                    result--;
+                    exponent--;
                     continue;
                 }
 
-                x += Convert.ToInt32(Math.Pow(2, result));
-                result--;
+                x += Convert.ToInt32(Math.Pow(2, exponent));
+                exponent--;
             }
             return x;
         }
