@@ -25,9 +25,8 @@ namespace GeneticOperators
 
         public string CreateChromosome(float x)
         {
-            double value = 0;
-            value = ((double)x - _min) / (_max - _min);
-            value = System.Math.Round(value * (System.Math.Pow(2, _precision) - 1));
+            double value = ((double)x - _min) / (_max - _min);
+            value = Math.Round(value * (Math.Pow(2, _precision) - 1));
 
             byte[] bytes = BitConverter.GetBytes((long)value);
             BitArray bits = new BitArray(bytes);
