@@ -107,7 +107,6 @@ namespace GeneticOperators
             BitArray bitarray1 = new BitArray(arrayParentA);
             BitArray bitArray2 = new BitArray(arrayParentB);
 
-            BitArray offspringBitArray = new BitArray(bitarray1.Count);
             BitArray maskBitArray = new BitArray(bitarray1.Count);
             for (int i = 0; i < bitarray1.Count; i++)
             {
@@ -119,7 +118,7 @@ namespace GeneticOperators
             tempBitArray.Xor(bitArray2);
             tempBitArray.And(maskBitArray);
             BitArray ParentA_And_ParentB = new BitArray(bitarray1.And(bitArray2));
-            offspringBitArray = ParentA_And_ParentB.Or(tempBitArray);
+            BitArray offspringBitArray = ParentA_And_ParentB.Or(tempBitArray);
             return PrintBitArray(offspringBitArray);
 
         }
